@@ -41,12 +41,11 @@ public class OyunTests
 	[Fact]
 	public void IntroShowsFor150FramesThenTheMenu()
 	{
-		Calistir("frame 150");
-		Assert.True(Acik("Intro"));
-		Assert.False(Acik("Ana_Menu"));
-		Calistir("frame");
-		Assert.False(Acik("Intro"));
-		Assert.True(Acik("Ana_Menu"));
+		StringWriter cikti = new StringWriter();
+		Console.SetOut(cikti);
+		Console.SetIn(new StringReader("frame 150\nclick Basla\nframe\n"));
+		Program.Main();
+		Assert.Equal("No active object Basla\nIntro hidden\nAna_Menu shown\n", cikti.ToString());
 	}
 
 	[Fact]
@@ -138,9 +137,10 @@ public class OyunTests
 		Calistir("touch On_Ayak Olme_1");
 		Assert.True(Acik("Olme_Ekran"));
 		Assert.False(Acik("Oyun") || Acik("Puan"));
-		Assert.Equal(0, PlayerPrefs.GetInt("Puan"));
 		Assert.Equal(Yer("Karakter_Bas_1"), Yer("Karakter"));
 		Assert.Equal(new Vector3(-1.6f, 4.3f, -10f), Yer("Kamera"));
+		Calistir("click Restart", "click 1_Bolum_Buton", "frame");
+		Assert.Equal("x0", Yazi("Puan"));
 	}
 
 	[Fact]
