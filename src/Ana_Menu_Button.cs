@@ -14,11 +14,11 @@ public class Ana_Menu_Button : MonoBehaviour
 
 	public GameObject Intro;
 
-	public int patates;
+	public int kare_sayi;
 
 	private void Start()
 	{
-		patates = 0;
+		kare_sayi = 0;
 	}
 
 	/// <summary>
@@ -27,11 +27,11 @@ public class Ana_Menu_Button : MonoBehaviour
 	/// </summary>
 	private void Update()
 	{
-		if (patates < 160)
+		if (kare_sayi < 160)
 		{
-			patates++;
+			kare_sayi++;
 		}
-		if (patates > 150)
+		if (kare_sayi > 150)
 		{
 			Intro.SetActive(false);
 			Ana_Menu.SetActive(true);
