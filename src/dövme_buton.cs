@@ -117,7 +117,7 @@ public class dövme_buton : MonoBehaviour
 			}
 			else
 			{
-				Fakir.gameObject.SetActive(true);
+				Fakir.SetActive(true);
 			}
 		}
 		if (gameObject.name == "Tattoos2")
@@ -136,7 +136,7 @@ public class dövme_buton : MonoBehaviour
 			}
 			else
 			{
-				Fakir.gameObject.SetActive(true);
+				Fakir.SetActive(true);
 			}
 		}
 		if (gameObject.name == "Tattoos3")
@@ -153,7 +153,7 @@ public class dövme_buton : MonoBehaviour
 			}
 			else
 			{
-				Fakir.gameObject.SetActive(true);
+				Fakir.SetActive(true);
 			}
 		}
 		if (gameObject.name == "Tattoos4")
@@ -170,7 +170,7 @@ public class dövme_buton : MonoBehaviour
 			}
 			else
 			{
-				Fakir.gameObject.SetActive(true);
+				Fakir.SetActive(true);
 			}
 		}
 		if (gameObject.name == "Tattoos5")
@@ -187,7 +187,7 @@ public class dövme_buton : MonoBehaviour
 			}
 			else
 			{
-				Fakir.gameObject.SetActive(true);
+				Fakir.SetActive(true);
 			}
 		}
 		// The Fakir message object uses this same script, so clicking it hides the message.
