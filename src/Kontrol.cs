@@ -97,7 +97,7 @@ public class Kontrol : MonoBehaviour
 		// around Y mirrors the sprite.
 		if (sol_bastı)
 		{
-			rigidbody2D.velocity = new Vector2(0f - hiz, rigidbody2D.velocity.y);
+			rigidbody2D.velocity = new Vector2(-hiz, rigidbody2D.velocity.y);
 			transform.eulerAngles = new Vector3(0f, 180f, 0f);
 		}
 		if (Input.GetKeyDown(KeyCode.UpArrow) && zıp_sayi > 0)

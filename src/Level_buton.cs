@@ -142,7 +142,7 @@ public class Level_buton : MonoBehaviour
 		}
 		// Level 3 needs bitis_2. For any other button, or before level 2 is finished, the method
 		// returns here, so this check must stay last.
-		if (!(gameObject.name == "3_Bolum_Buton") || !(PlayerPrefs.GetString("bitis_2") == "true"))
+		if (gameObject.name != "3_Bolum_Buton" || PlayerPrefs.GetString("bitis_2") != "true")
 		{
 			return;
 		}
